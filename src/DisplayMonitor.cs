@@ -1,0 +1,1 @@
+namespace OptimizadorGamer{public sealed record DisplayMonitor(int Index,string DeviceName,bool IsPrimary,int Width,int Height,int Left,int Top,int Right,int Bottom){public string DisplayText=>IsPrimary?$"Pantalla {Index+1} ({Width}x{Height} - Principal)":$"Pantalla {Index+1} ({Width}x{Height})";}}
