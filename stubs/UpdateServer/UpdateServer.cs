@@ -22,34 +22,29 @@ public static class UpdateServer
 
     public static async Task<WebApplication> StartAsync(string folder, int port)
     {
+        var files = new PhysicalFileProvider(Path.GetFullPath(folder));
         var certificate = CreateCertificate();
-        // Only the public part goes into the store; .NET on Linux trusts the current user's Root
-        // store when it builds a chain.
-        using var trusted = X509CertificateLoader.LoadCertificate(certificate.RawData);
-        using (var store = new X509Store(StoreName.Root, StoreLocation.CurrentUser))
-        {
-            store.Open(OpenFlags.ReadWrite);
-            store.Add(trusted);
-        }
-
         var builder = WebApplication.CreateBuilder();
         builder.Logging.ClearProviders();
         builder.WebHost.ConfigureKestrel(kestrel =>
             kestrel.Listen(IPAddress.Loopback, port, listen => listen.UseHttps(certificate)));
         var app = builder.Build();
-        app.UseStaticFiles(new StaticFileOptions
-        {
-            FileProvider = new PhysicalFileProvider(Path.GetFullPath(folder)),
-            ServeUnknownFileTypes = true
-        });
-        app.Lifetime.ApplicationStopped.Register(() =>
-        {
-            using var store = new X509Store(StoreName.Root, StoreLocation.CurrentUser);
-            store.Open(OpenFlags.ReadWrite);
-            store.Remove(certificate);
-        });
+        app.UseStaticFiles(new StaticFileOptions { FileProvider = files, ServeUnknownFileTypes = true });
         await app.StartAsync();
+
+        // Trusted only once the server runs, and only the public part: .NET on Linux trusts the
+        // current user's Root store when it builds a chain.
+        using (var trusted = X509CertificateLoader.LoadCertificate(certificate.RawData))
+            ChangeRootStore(store => store.Add(trusted));
+        app.Lifetime.ApplicationStopped.Register(() => ChangeRootStore(store => store.Remove(certificate)));
         return app;
+    }
+
+    private static void ChangeRootStore(Action<X509Store> change)
+    {
+        using var store = new X509Store(StoreName.Root, StoreLocation.CurrentUser);
+        store.Open(OpenFlags.ReadWrite);
+        change(store);
     }
 
     /// <summary>
