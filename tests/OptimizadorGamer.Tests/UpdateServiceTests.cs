@@ -96,9 +96,7 @@ public class UpdateServiceTests
 
         Assert.False(download.Ok);
         Assert.Equal("El SHA-256 del instalador no coincide; se canceló la actualización.", download.Message);
-        var destination = Path.Combine(Path.GetTempPath(), "HyperBoost-Setup-3.0.0.0.exe");
-        Assert.False(File.Exists(destination));
-        Assert.False(File.Exists(destination + ".partial"));
+        Assert.Empty(Directory.GetFiles(Path.GetTempPath(), "*-Setup-3.0.0.0.exe*"));
     }
 
     [Fact]
