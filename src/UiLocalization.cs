@@ -360,7 +360,7 @@ public static class UiLocalization
         ["Administrador"] = "Administrator",
         ["Bienvenido de nuevo"] = "Willkommen zurück",
         ["Tu PC al máximo "] = "Dein PC mit maximaler ",
-        ["rendimiento"] = "Leistung",
+        ["rendimiento"] = "Leistungsfähigkeit",
         ["Supervisa, optimiza y mejora tu equipo desde un solo lugar."] = "Überwache und optimiere deinen PC an einem Ort.",
         ["Modo Juego"] = "Spielmodus",
         ["Desactivado"] = "Aus",
@@ -402,7 +402,7 @@ public static class UiLocalization
         ["Aplicaciones instaladas"] = "Installierte Apps",
         ["Desinstalar seleccionada"] = "Ausgewählte deinstallieren",
         ["Actualizar lista"] = "Liste aktualisieren",
-        ["Preferencias"] = "Einstellungen",
+        ["Preferencias"] = "Präferenzen",
         ["Actualizar sensores cada"] = "Sensoren aktualisieren alle",
         ["1 segundo"] = "1 Sekunde",
         ["2 segundos"] = "2 Sekunden",
@@ -702,7 +702,7 @@ public static class UiLocalization
         ["Eliminar selección"] = "Удалить выбранное",
         ["Revisar y cerrar seleccionados"] = "Проверить и закрыть выбранные",
         ["Aplicaciones instaladas"] = "Установленные приложения",
-        ["Desinstalar seleccionada"] = "Удалить выбранное",
+        ["Desinstalar seleccionada"] = "Удалить выбранное приложение",
         ["Actualizar lista"] = "Обновить список",
         ["Preferencias"] = "Параметры",
         ["Idioma de la interfaz"] = "Язык интерфейса",
@@ -796,17 +796,20 @@ public static class UiLocalization
     /// <summary>
     /// Reverse table from English text back to its Spanish key, built from both English tables with
     /// English listed first. Several Spanish keys share one English value, so values are grouped
-    /// and the first key in that order wins. For example, "Interface language" maps back to "Idioma
-    /// de mensajes" rather than "El idioma de la interfaz" or "Idioma de la interfaz". Likewise
-    /// "Open Windows Settings" maps to "Abrir ajustes de Windows", not "Abrir Configuración de
-    /// Windows". Grouping also keeps ToDictionary from throwing on those repeated values. Static
-    /// fields are initialized in textual order, so this field must stay below English and
-    /// MoreEnglish. Moved above them, it would call Concat on null and the type initializer would
-    /// fail.
+    /// and the first key in that order that German (and so Turkish and Russian, which hold the same
+    /// keys) translates wins, else the first key. For example, "Interface language" maps back to
+    /// "Idioma de la interfaz" rather than "Idioma de mensajes" or "El idioma de la interfaz", so
+    /// going from English to German shows the German label. "Open Windows Settings" maps to "Abrir
+    /// ajustes de Windows", not "Abrir Configuración de Windows". Grouping also keeps ToDictionary
+    /// from throwing on those repeated values. Static fields are initialized in textual order, so
+    /// this field must stay below English, MoreEnglish and German. Moved above them, it would read
+    /// null and the type initializer would fail.
     /// </summary>
     private static readonly Dictionary<string, string> EnglishToSpanish =
         English.Concat(MoreEnglish).GroupBy(pair => pair.Value, StringComparer.Ordinal)
-            .ToDictionary(group => group.Key, group => group.First().Key, StringComparer.Ordinal);
+            .ToDictionary(group => group.Key,
+                group => group.FirstOrDefault(pair => German.ContainsKey(pair.Key), group.First()).Key,
+                StringComparer.Ordinal);
     /// <summary>
     /// Turns text that may already be on screen in any supported language back into the Spanish key
     /// the tables are indexed by. This is what lets Apply run again on a window that was translated
@@ -826,10 +829,8 @@ public static class UiLocalization
         // through the English reverse table.
         if (EnglishToSpanish.TryGetValue(text, out var original)) return original;
         // Linear scan over every German, Turkish and Russian value, so text found in no table
-        // costs a full pass over all three before it is returned as is. When one table gives the
-        // same value to several keys, the pair met first in enumeration wins. German "Leistung",
-        // for example, belongs to both "Rendimiento" and "rendimiento", and Russian "Удалить
-        // выбранное" to two keys.
+        // costs a full pass over all three before it is returned as is. The first matching pair
+        // gives the key, so no table may give the same value to two keys.
         foreach (var translated in new[] { German, Turkish, Russian })
             foreach (var pair in translated)
                 if (string.Equals(pair.Value, text, StringComparison.Ordinal)) return pair.Key;
@@ -878,7 +879,9 @@ public static class UiLocalization
     /// language. Apply must run on the thread that owns root, since it sets properties on WPF
     /// objects. Each assignment is a local value, so on a property that was bound one way it
     /// replaces the binding. Running it twice for the same language leaves the text as it was,
-    /// because Text maps translated strings back to Spanish first.
+    /// because Text maps translated strings back to Spanish first. The exception is a key that
+    /// shares its English fallback with a translated key, such as "Idioma de mensajes", which the
+    /// second run shows in the translated key's words.
     /// </summary>
     public static void Apply(DependencyObject root)
     {

@@ -30,9 +30,9 @@ public class CoreUsage : INotifyPropertyChanged
             OnChanged(nameof(Label));
             // The thresholds are 85 and up for red and 50 and up for orange; for example, 60 gives
             // orange.
-            BarColor = value >= 85
+            BarColor = _usage >= 85
                 ? new SolidColorBrush(Color.FromRgb(237, 66, 69))
-                : value >= 50
+                : _usage >= 50
                     ? new SolidColorBrush(Color.FromRgb(250, 166, 26))
                     : new SolidColorBrush(Color.FromRgb(88, 101, 242));
         }

@@ -31,6 +31,11 @@ public class UiLocalizationTests
 
             Loc.I.Lang = "en";
             Assert.Equal("Pantalla / Monitor", UiLocalization.Text("Pantalla / Monitor"));
+
+            Loc.I.Lang = "ru";
+            var uninstall = UiLocalization.Text("Desinstalar seleccionada");
+            Loc.I.Lang = "en";
+            Assert.Equal("Uninstall selected", UiLocalization.Text(uninstall));
         }
         finally
         {
