@@ -149,11 +149,10 @@ public static class UpdateService
             await using (var verifyStream = File.OpenRead(temporary))
             {
                 var hash = await SHA256.HashDataAsync(verifyStream, cancellationToken).ConfigureAwait(false);
-                var actual = Convert.ToHexString(hash);
                 var expected = Convert.FromHexString(manifest.Sha256);
                 // Comparing bytes rather than text makes the letter case of the manifest hash
                 // irrelevant.
-                if (!CryptographicOperations.FixedTimeEquals(Convert.FromHexString(actual), expected))
+                if (!CryptographicOperations.FixedTimeEquals(hash, expected))
                     throw new InvalidDataException("El SHA-256 del instalador no coincide; se canceló la actualización.");
             }
 
