@@ -1,3 +1,4 @@
+using System.Diagnostics;
 using System.IO;
 using System.Net.Http;
 using System.Security.Cryptography;
@@ -179,6 +180,6 @@ public static class UpdateService
     /// UseShellExecute lets the shell open the installer; Process.Start may return null when no new
     /// process is started.
     /// </summary>
-    public static System.Diagnostics.Process? StartInstaller(string path) => System.Diagnostics.Process.Start(
-        new System.Diagnostics.ProcessStartInfo(path) { UseShellExecute = true });
+    public static Process? StartInstaller(string path) => Process.Start(
+        new ProcessStartInfo(path) { UseShellExecute = true });
 }
