@@ -8,7 +8,7 @@ namespace OptimizadorGamer.Tests;
 /// </summary>
 internal sealed class UpdateHost : IAsyncDisposable
 {
-    private readonly WebApplication app;
+    private readonly WebApplication _app;
 
     public string Folder { get; }
 
@@ -16,7 +16,7 @@ internal sealed class UpdateHost : IAsyncDisposable
 
     private UpdateHost(WebApplication app, string folder)
     {
-        this.app = app;
+        _app = app;
         Folder = folder;
         BaseUrl = $"https://localhost:{new Uri(app.Urls.First()).Port}/";
     }
@@ -31,8 +31,8 @@ internal sealed class UpdateHost : IAsyncDisposable
 
     public async ValueTask DisposeAsync()
     {
-        await app.StopAsync();
-        await app.DisposeAsync();
+        await _app.StopAsync();
+        await _app.DisposeAsync();
         Directory.Delete(Folder, recursive: true);
     }
 }
